@@ -19,6 +19,7 @@ namespace DalnoVia
 			{
 				throw new ArgumentNullException( "heartBeatData was null" );
 			}
+			HeartBeatData = heartBeatData;
 			CheckItems = DalnoViaHelper.AnalyzeHeartBeatData( heartBeatData );
 		}
 
