@@ -74,10 +74,12 @@ namespace DalnoVia
 			// nothing.
 			if( !selectedItem.isPassed )
 			{
-				SuggestedFixForm form = new SuggestedFixForm();
-				form.SetMessage( selectedItem.remedy );
-				form.SetMoreInfoUrl( selectedItem.remedyUrl );
-				form.ShowDialog();
+				using( SuggestedFixForm form = new SuggestedFixForm() )
+				{
+					form.SetMessage( selectedItem.remedy );
+					form.SetMoreInfoUrl( selectedItem.remedyUrl );
+					form.ShowDialog();
+				}
 			}
 		}
 
