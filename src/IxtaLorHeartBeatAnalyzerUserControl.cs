@@ -26,9 +26,9 @@ namespace DalnoVia
 		{
 			// With AutoGenerateColumns off, only the designer columns show, looked up by their
 			// Name "Check" and "Status".
-			BindingSource bindingSource1 = new BindingSource( checksBindingList , null );
+			BindingSource bindingSource = new BindingSource( checksBindingList , null );
 			dataGridViewChecks.AutoGenerateColumns = false;
-			dataGridViewChecks.DataSource = bindingSource1;
+			dataGridViewChecks.DataSource = bindingSource;
 			dataGridViewChecks.RowHeadersVisible = false;
 			dataGridViewChecks.ColumnHeadersVisible = true;
 			dataGridViewChecks.ReadOnly = true;
@@ -38,7 +38,7 @@ namespace DalnoVia
 			dataGridViewChecks.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			dataGridViewChecks.ClearSelection();
 			string nameColumn = "Check";
-			string pwdHashColumn = "Status";
+			string statusColumn = "Status";
 
 			dataGridViewChecks.Columns[nameColumn].HeaderText = HeartBeatAnalyzerResource.columnHeaderCheck;
 			dataGridViewChecks.Columns[nameColumn].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -47,10 +47,10 @@ namespace DalnoVia
 			dataGridViewChecks.Columns[nameColumn].DataPropertyName = "displayName";
 			dataGridViewChecks.Columns[nameColumn].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
-			dataGridViewChecks.Columns[pwdHashColumn].HeaderText = HeartBeatAnalyzerResource.columnHeaderStatus;
-			dataGridViewChecks.Columns[pwdHashColumn].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-			dataGridViewChecks.Columns[pwdHashColumn].DataPropertyName = "isPassedStr";
-			dataGridViewChecks.Columns[pwdHashColumn].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+			dataGridViewChecks.Columns[statusColumn].HeaderText = HeartBeatAnalyzerResource.columnHeaderStatus;
+			dataGridViewChecks.Columns[statusColumn].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+			dataGridViewChecks.Columns[statusColumn].DataPropertyName = "isPassedStr";
+			dataGridViewChecks.Columns[statusColumn].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
 			this.dataGridViewChecks.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler( this.DataGridViewChecks_DataBindingComplete );
 			this.dataGridViewChecks.CellClick += new DataGridViewCellEventHandler( this.DataGridViewChecks_CellClick );
