@@ -88,15 +88,13 @@ namespace DalnoVia
 			foreach( DataGridViewRow row in dataGridViewChecks.Rows )
 			{
 				CheckItem item = (CheckItem)row.DataBoundItem;
-				// Cells[1] is the Status column by position, so reordering the designer columns
-				// moves the coloring.
-				row.Cells[1].Style.BackColor = item.isPassed ? Color.LightGreen : Color.IndianRed;
-				row.Cells[1].Style.ForeColor = item.isPassed ? Color.Black : Color.White;
+				row.Cells[Status.Index].Style.BackColor = item.isPassed ? Color.LightGreen : Color.IndianRed;
+				row.Cells[Status.Index].Style.ForeColor = item.isPassed ? Color.Black : Color.White;
 				// Warning colors override the failed red.
 				if( !item.isPassed && item.isWarning )
 				{
-					row.Cells[1].Style.BackColor = Color.Yellow;
-					row.Cells[1].Style.ForeColor = Color.Black;
+					row.Cells[Status.Index].Style.BackColor = Color.Yellow;
+					row.Cells[Status.Index].Style.ForeColor = Color.Black;
 				}
 			}
 			dataGridViewChecks.ClearSelection();
