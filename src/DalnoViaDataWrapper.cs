@@ -53,11 +53,10 @@ namespace DalnoVia
 		/// </summary>
 		private List<CheckItem> m_GetItemsByPassState( bool isPassed )
 		{
-			List<CheckItem> items = CheckItems.Where(
+			return CheckItems.Where(
 				x => 
 				x.isPassed == isPassed )
 				.ToList();
-			return items;
 		}
 
 	}
